@@ -1,0 +1,24 @@
+namespace AnimationOrTween
+{
+	// How will the tween activate itself?
+	public enum Trigger
+	{
+		/// <summary>
+		/// UI events that can start a tween; True and False variants fire on one state change only.
+		/// </summary>
+		OnClick = 0,
+		OnHover = 1,
+		OnPress = 2,
+		OnHoverTrue = 3,
+		OnHoverFalse = 4,
+		OnPressTrue = 5,
+		OnPressFalse = 6,
+		OnActivate = 7,
+		OnActivateTrue = 8,
+		OnActivateFalse = 9,
+		OnDoubleClick = 10,
+		OnSelect = 11,
+		OnSelectTrue = 12,
+		OnSelectFalse = 13,
+	}
+}

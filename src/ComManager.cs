@@ -1,0 +1,13 @@
+using UnityEngine;
+using UnityEngine.UI;
+using LitJson;
+
+public class ComManager : MonoBehaviour {
+	/// <summary>
+	/// Static, so callers need no ComManager instance in the scene.
+	/// </summary>
+	public static SystemLanguage GetSystemLanguage(){
+		SystemLanguage lang = Application.systemLanguage;
+		return lang;
+	}
+}

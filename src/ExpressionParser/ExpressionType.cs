@@ -1,0 +1,17 @@
+using System;
+
+namespace ExpressionParser
+{
+/// <summary>
+/// Identifies the type of expression.
+/// </summary>
+[Flags] public enum ExpressionType
+{
+	/// <summary>
+	/// Single bits so types can be combined with bitwise OR.
+	/// </summary>
+	ET_ARITHMETIC = 1 << 0,
+	ET_COMPARISON = 1 << 1,
+	ET_LOGICAL = 1 << 2
+};
+}
