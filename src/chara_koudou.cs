@@ -58,7 +58,7 @@ public class chara_koudou : MonoBehaviour {
 
 	GameObject hit_eff_i;
 
-	eff_z eff_z;
+	CloseEffect eff_z;
 
 	public haichi haichi;
 
@@ -161,7 +161,7 @@ public class chara_koudou : MonoBehaviour {
 	void Start () {
 		quest_seikou = false;
 		st_maneger = GameObject.Find ("st_maneger").GetComponent<st_maneger> ();
-        eff_z = eff_z_o.GetComponent<eff_z>();
+        eff_z = eff_z_o.GetComponent<CloseEffect>();
         def_atama();
 
 		StartCoroutine(st_v (0.7f));
@@ -585,15 +585,15 @@ public class chara_koudou : MonoBehaviour {
 				item_ui = true;
 				Destroy (item);
 				item_m.pats3 ();
-				d3 d3 = GameObject.Find ("d3").GetComponent<d3> ();
+				DoorController d3 = GameObject.Find ("d3").GetComponent<DoorController> ();
 				d3.col_f ();
 				sound_i = Instantiate (point_se);
 			}
 		} else if (item.name == "d3" && st_maneger.st_lv == 5) {
 			sound_i = Instantiate (point_se);
 			haichi.st5_jiji_y ();
-			d3 d3 = GameObject.Find ("d3").GetComponent<d3> ();
-			d3.open ();
+			DoorController d3 = GameObject.Find ("d3").GetComponent<DoorController> ();
+			d3.OpenDoor ();
 		} else if (item.name.IndexOf ("sekihi") == 0 && st_maneger.st_lv == 6) {
 			st6_hint.SetActive (true);
 			config.conf_lock = true;

@@ -1,0 +1,9 @@
+namespace ExpressionParser
+{
+    /// <summary>
+    /// Value that the operators take and give back.
+    /// </summary>
+    public interface IOperand
+    {
+    }
+}
