@@ -84,7 +84,7 @@ using GoogleMobileAds.Api;
 			// Register for ad events.
 			bannerView.OnAdLoaded += this.HandleAdLoaded;
 			bannerView.OnAdFailedToLoad += this.HandleAdFailedToLoad;
-			bannerView.OnAdLoaded += this.HandleAdOpened;
+			bannerView.OnAdOpening += this.HandleAdOpened;
 			bannerView.OnAdClosed += this.HandleAdClosed; 
 			bannerView.OnAdLeavingApplication += this.HandleAdLeftApplication;
 			// Load a banner ad.

@@ -403,6 +403,7 @@ public class chara_koudou : MonoBehaviour {
 			obje_idou ();
 			sound_i = Instantiate (point_se);
 		} else if (item.name.IndexOf ("takara") == 0 && st_maneger.st_lv == 2
+			|| item.name.IndexOf ("takara") == 0 && st_maneger.st_lv == 3
 			|| item.name.IndexOf ("takara") == 0 && st_maneger.st_lv == 4
 			|| item.name.IndexOf ("takara") == 0 && st_maneger.st_lv == 5
 			|| item.name.IndexOf ("takara") == 0 && st_maneger.st_lv == 6
@@ -461,12 +462,10 @@ public class chara_koudou : MonoBehaviour {
 					anim.SetBool ("huro_l_end2", true);
 					sound_i = Instantiate (point_se);
 					ohuro.ohu_eff_st ();
-					// The left/right bool reset here uses the non-"2" name. The bool set above
-					// stays true.
-					StartCoroutine (anim_f_fal ("huro_l_end"));
+					StartCoroutine (anim_f_fal ("huro_l_end2"));
 				} else {
 					anim.SetBool ("huro_r_end2", true);
-					StartCoroutine (anim_f_fal ("huro_r_end"));
+					StartCoroutine (anim_f_fal ("huro_r_end2"));
 					sound_i = Instantiate (point_se);
 				}
 				Invoke ("ohuro_fal", 3f);
@@ -826,9 +825,7 @@ public class chara_koudou : MonoBehaviour {
 					walk = true;
 				}
 			} 
-			// This is a separate if, not else-if, so dokan_h also falls into the else branch below
-			// and plays point_se a second time.
-			if (item.name == "dokan_bk") {
+			else if (item.name == "dokan_bk") {
 				sound_i = Instantiate (point_se);
 				if (dokan_ones == 0) {
 					GameObject yario_y = GameObject.Find ("yarioya");

@@ -462,12 +462,12 @@ public class item_m : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Overwrites slot 1 with the drill helmet and sets doril_f, whatever item1 held.
+	/// Overwrites slot 2 with the drill helmet and sets doril_f, whatever item2 held.
 	/// </summary>
 	private void doril_meirei1()
 	{
 		config.conf_lock = true;
-		item1 = 1;
+		item2 = 1;
 		doril_f = 1;
 		toji_get_ui();
 		g_icon17.SetActive(value: true);
@@ -601,8 +601,7 @@ public class item_m : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Unlike pats2-4, pats1 plays no pickup sound; each part fills slot 2 to 5 in order and uses
-	/// its own it2-it5 object.
+	/// Each part plays the pickup sound, fills slot 2 to 5 in order and uses its own it2-it5 object.
 	/// </summary>
 	public void pats1()
 	{
@@ -612,6 +611,7 @@ public class item_m : MonoBehaviour
 		item2 = 1;
 		config.conf_lock = true;
 		get_item(get_ui1, it2, "パーツ（ドーナツ形）をゲットした", "I got a part (donut shape)", "取得了破片", "取得了破片");
+		sound_i = UnityEngine.Object.Instantiate(get_se);
 	}
 
 	public void pats2()

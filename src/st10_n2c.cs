@@ -23,9 +23,6 @@ public class st10_n2c : MonoBehaviour {
 	}
 	void OnClick () {
 		sound_i = GameObject.Instantiate(ok_true) as GameObject;
-		// reset sets g_bangou to 0 before the checks below, so re_w is never reached and a second
-		// press on the same picture re-selects it.
-		st10_n2.reset();
 		if(transform.name == "art_b1" ){
 			if(st10_n2.g_bangou == 1){
 				re_w() ;
@@ -112,6 +109,7 @@ public class st10_n2c : MonoBehaviour {
 	/// Marks this picture red and makes it the panel's single current choice.
 	/// </summary>
 	void naiyou(int bangou){
+		st10_n2.reset();
 		GetComponent<UISprite>().color = Color.red; 
 		st10_n2.g_bangou = bangou ;
 	}

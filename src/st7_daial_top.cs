@@ -72,7 +72,6 @@ public class st7_daial_top : MonoBehaviour {
 
 
 		if (pen_daial.retu_ran == 234 && daial1 == 2 && daial2 == 3 && daial3 == 4) {
-			// seikou also calls seikou_f, so success plays the sound and queues the close twice.
 			seikou_f();
 			seikou();
 		}else if (pen_daial.retu_ran == 342 && daial1 == 3 && daial2 == 4 && daial3 == 2) {
@@ -98,7 +97,6 @@ public class st7_daial_top : MonoBehaviour {
 		Animator anim = danbol_l.GetComponent<Animator> ();
 		Collider danbol_l_col = danbol_l.GetComponent<Collider> ();
 		danbol_l_col.enabled = false;
-		seikou_f();
 		anim.Play("danbol_op");
 	}
 	public void syokika() {
