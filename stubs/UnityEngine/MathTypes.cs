@@ -85,7 +85,7 @@ namespace UnityEngine
 			float d = (float)(rad * 180.0 / Math.PI) % 360f;
 			if (d < 0) d += 360f;
 			if (d >= 359.9999f) d = 0;
-			return d;
+			return d + 0f;
 		}
 
 		public static Quaternion LookRotation(Vector3 forward) { return LookRotation(forward, Vector3.up); }
