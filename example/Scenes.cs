@@ -177,7 +177,10 @@ public static partial class Scenes
 		ba.GetComponent<BoxCollider>().center = new Vector3(0, 0.9f, 0);
 		ba.GetComponent<BoxCollider>().size = new Vector3(0.6f, 1.8f, 0.6f);
 		chara_koudou ck = ba.GetComponent<chara_koudou>();
-		ck.CameraMove = cm; ck.item_m = im; ck.config = cf; ck.MainCam_pos = cam;
+		ck.CameraMove = cm; ck.item_m = im; ck.config = cf;
+		// The camera's aim point on the floor, where the hint pans end.
+		ck.MainCam_pos = Obj("MainCam_pos", cam);
+		ck.MainCam_pos.transform.localPosition = new Vector3(0, -1.45f, 10);
 		Kids(ck, ba, true, "hip d_atama megane");
 		Kids(ck, ba, false, "eff_tame magic_hand dainamai helmet dori_helmet hushigi ax_g ax_s ax_n baketu ba_hammer rope glove_r glove_l kama_r0 kama_l0 kama_r1 kama_l1");
 		ck.eff_z_o = Obj("eff_z_o", ba, false, typeof(Animator), typeof(CloseEffect));

@@ -144,10 +144,6 @@ public class Stage2To4Tests : IDisposable
 
 	static void Stage3Extras()
 	{
-		// The camera's aim point on the floor, which the hint chase brings to the hint spot.
-		GameObject aim = Scenes.Obj("MainCam_pos", Find("Main Camera"));
-		aim.transform.localPosition = new Vector3(0, -1.45f, 10);
-		Ck.MainCam_pos = aim;
 		haichi hc = Find("haichi").GetComponent<haichi>();
 		pen_tate pt = hc.pen_tate.GetComponent<pen_tate>();
 		foreach (string n in "pen1 pen2 pen3 pen4 magonote2(Clone)".Split(' ')) {

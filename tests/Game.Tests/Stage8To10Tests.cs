@@ -52,15 +52,10 @@ public class Stage8To10Tests : IDisposable
 		return g;
 	}
 
-	/// <summary>Loads the stage with its own scene parts; MainCam_pos is the camera's look point on the floor (z 0), where hint pans end.</summary>
+	/// <summary>Loads the stage with its own scene parts.</summary>
 	void Play(int st_lv, Action extras)
 	{
-		Scenes.StageExtras = () => {
-			GameObject look = O("MainCam_pos", F("Main Camera"));
-			look.transform.localPosition = new Vector3(0, -1.45f, 10);
-			C<chara_koudou>("ba00").MainCam_pos = look;
-			extras();
-		};
+		Scenes.StageExtras = extras;
 		Scenes.Play(st_lv);
 		im = C<item_m>("item_m");
 		ck = C<chara_koudou>("ba00");
