@@ -111,7 +111,7 @@ public static partial class Scenes
 		c.new_a.transform.position = c.new_b.transform.position = new Vector3(-2, -1, 0);
 	}
 
-	static void Set(object o, string field, object v) { o.GetType().GetField(field).SetValue(o, v); }
+	public static void Set(object o, string field, object v) { o.GetType().GetField(field).SetValue(o, v); }
 
 	/// <summary>Objects named after the script's fields, set on them.</summary>
 	static void Kids(object script, GameObject parent, bool active, string fields, params Type[] comps)
@@ -134,7 +134,8 @@ public static partial class Scenes
 		return p;
 	}
 
-	static get_ui Close(string name, GameObject panel)
+	/// <summary>A close button running get_ui for the panel.</summary>
+	public static get_ui Close(string name, GameObject panel)
 	{
 		get_ui g = Obj(name, panel, true, typeof(get_ui)).GetComponent<get_ui>();
 		g.oya = panel; g.item_m = im; g.config = cf;

@@ -7,14 +7,6 @@ public class GameWideTests
 {
 	public GameWideTests() { Engine.Reset(); }
 
-	// The persistent object as the start makes it: st_maneger and the AdMob script.
-	static st_maneger Maneger()
-	{
-		GameObject go = null;
-		Engine.Build(() => go = Scenes.Obj("st_maneger", null, true, typeof(st_maneger), typeof(GoogleMobileAdsDemoScript)));
-		return go.GetComponent<st_maneger>();
-	}
-
 	[Fact]
 	public void J2_title_loading_continue_buttons_and_restart_prompt()
 	{
@@ -33,7 +25,7 @@ public class GameWideTests
 		PlayerPrefs.SetInt("st_start01", 1);
 		PlayerPrefs.SetInt("new_game", 1);
 		PlayerPrefs.SetInt("st_lv", 5);
-		st_maneger m = Maneger();
+		st_maneger m = Scenes.Boot();
 		cont_m cont = null;
 		GameObject prompt = null, ok = null, no = null;
 		Engine.Build(() => {
@@ -74,7 +66,7 @@ public class GameWideTests
 	[Fact]
 	public void J3_stage_button_and_next_stage_screen()
 	{
-		st_maneger m = Maneger();
+		st_maneger m = Scenes.Boot();
 		GameObject wrong = null, st5 = null;
 		Engine.Build(() => { wrong = Scenes.Obj("st31_l", null, true, typeof(st_seni)); st5 = Scenes.Obj("st5_l", null, true, typeof(st_seni)); });
 		Engine.Frame();
@@ -123,7 +115,7 @@ public class GameWideTests
 	[Fact]
 	public void J5_config_window_and_sound_toggle()
 	{
-		st_maneger m = Maneger();
+		st_maneger m = Scenes.Boot();
 		m.tuto = 6;
 		config conf = null;
 		item_m items = null;
@@ -164,7 +156,7 @@ public class GameWideTests
 	[Fact]
 	public void J13_ending_chain_prices_locks_and_return_to_the_collection()
 	{
-		st_maneger m = Maneger();
+		st_maneger m = Scenes.Boot();
 		m.ending = 2;
 		m.ending_0 = 1;
 		m.eve_gova = true;
@@ -235,7 +227,7 @@ public class GameWideTests
 	[Fact]
 	public void J14_banner_interstitial_and_resume_ads()
 	{
-		st_maneger m = Maneger();
+		st_maneger m = Scenes.Boot();
 		Engine.Build(() => Scenes.Blank(Scenes.Obj("hint_m", null, true, typeof(hint_m))));
 		Assert.True(BannerView.Last.IsLoaded);
 		Assert.False(BannerView.Last.IsShown);

@@ -23,13 +23,6 @@ public class Stage2To4Tests : IDisposable
 		return p;
 	}
 
-	static get_ui Closer(string name, GameObject panel)
-	{
-		get_ui g = Scenes.Obj(name, panel, true, typeof(get_ui)).GetComponent<get_ui>();
-		g.oya = panel; g.item_m = Im; g.config = Find("config").GetComponent<config>();
-		return g;
-	}
-
 	/// <summary>st2_n's dial panel as stages 2 and 4 have it: the OK button, its labels and marks, the frames (st2_2).</summary>
 	static void Dials(GameObject panel, string ok, params string[] frames)
 	{
@@ -76,7 +69,7 @@ public class Stage2To4Tests : IDisposable
 	{
 		Prop("kabe_e1", "hin21", typeof(BoxCollider));
 		Prop("kabe_e2", "hin22", typeof(BoxCollider));
-		Closer("h_batu", Ck.h_ui);
+		Scenes.Close("h_batu", Ck.h_ui);
 		Dials(Im.st2_n, "st2_ok", "o_waku", "r_waku");
 	}
 
@@ -257,7 +250,7 @@ public class Stage2To4Tests : IDisposable
 			typeof(pen_tokei).GetField("random_suji" + i).SetValue(pt, Scenes.Obj("o" + i, hc.pen_tokei, true, typeof(Animator), typeof(random_suji)).GetComponent<random_suji>());
 		Prop("book", "book_stand", typeof(BoxCollider));
 		GameObject hon = Im.st4_hon;
-		Closer("hon_batu", hon);
+		Scenes.Close("hon_batu", hon);
 		foreach (string b in new[] { "p_next", "p_pre" }) {
 			page pg = Scenes.Obj(b, hon, true, typeof(page)).GetComponent<page>();
 			pg.item_m = Im;

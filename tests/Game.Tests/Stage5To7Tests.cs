@@ -16,7 +16,6 @@ public class Stage5To7Tests : IDisposable
 
 	static GameObject Find(string name) { return GameObject.Find(name); }
 	static GameObject O(string name, GameObject parent, bool active = true, params Type[] c) { return Scenes.Obj(name, parent, active, c); }
-	static void Set(object o, string field, object v) { o.GetType().GetField(field).SetValue(o, v); }
 	static T C<T>(GameObject go) { return go.GetComponent<T>(); }
 
 	/// <summary>A haichi prop: a prefab tagged "obj" with a collider, an Animator and the given scripts.</summary>
@@ -44,15 +43,8 @@ public class Stage5To7Tests : IDisposable
 		for (int i = from; i <= to; i++) {
 			GameObject p = O(prefix + i.ToString(format), parent, true, typeof(BoxCollider), typeof(Rigidbody), typeof(del_obj));
 			p.GetComponent<Rigidbody>().isKinematic = true;
-			Set(script, p.name, p);
+			Scenes.Set(script, p.name, p);
 		}
-	}
-
-	static get_ui Batu(string name, GameObject panel)
-	{
-		get_ui g = C<get_ui>(O(name, panel, true, typeof(get_ui)));
-		g.oya = panel; g.item_m = C<item_m>(Find("item_m")); g.config = C<config>(Find("config"));
-		return g;
 	}
 
 	void Play(int st_lv, Action extras)
@@ -113,7 +105,7 @@ public class Stage5To7Tests : IDisposable
 		C<jiji>(hc.jiji_green).a4_pos = O("a4_pos", hc.jiji_green);
 		// The colour stand window: swatches and a close button.
 		foreach (string s in "s_red s_blue s_yel s_white".Split(' ')) C<col_table>(O(s, m.st5_iro, true, typeof(col_table))).item_m = m;
-		Batu("iro_batu", m.st5_iro);
+		Scenes.Close("iro_batu", m.st5_iro);
 		// The chest window: the three part slots, the fourth part and the check button.
 		st5_n n = C<st5_n>(O("st5_ok", m.st5_n, true, typeof(st5_n)));
 		n.oya = m.st5_n; n.tigau = O("st5_tigau", m.st5_n, false); n.seikai = O("st5_seikai", m.st5_n, false);
@@ -148,7 +140,7 @@ public class Stage5To7Tests : IDisposable
 		O("doril1", hc.deuzou_m);
 		O("chara_pos_taihou", hc.taihou);
 		pen_daial pd = C<pen_daial>(hc.pen_daial);
-		for (int i = 2; i <= 4; i++) Set(pd, "retu" + i, O("retu" + i, hc.pen_daial));
+		for (int i = 2; i <= 4; i++) Scenes.Set(pd, "retu" + i, O("retu" + i, hc.pen_daial));
 		Pieces(pd, hc.pen_daial, "pen", 1, 9);
 		pd.ita = O("ita", hc.pen_daial, true, typeof(Rigidbody));
 		pd.helmet = O("helmet", hc.pen_daial, true, typeof(Rigidbody));
@@ -170,7 +162,7 @@ public class Stage5To7Tests : IDisposable
 			for (int k = 1; k <= 4; k++) {
 				GameObject t = O("r" + r + "_" + k, m.st7_n, k == 1, typeof(st7_c));
 				C<st7_c>(t).st7_n = n;
-				Set(n, "r_" + r + "_" + k, t);
+				Scenes.Set(n, "r_" + r + "_" + k, t);
 			}
 		// The dial window: three dials and the check button.
 		st7_daial_top top = C<st7_daial_top>(O("daial_top", m.st7_daial, true, typeof(st7_daial_top)));
@@ -180,7 +172,7 @@ public class Stage5To7Tests : IDisposable
 		for (int i = 1; i <= 3; i++) {
 			st7_dial d = C<st7_dial>(O("d" + i, m.st7_daial, true, typeof(Animator), typeof(st7_dial)));
 			d.st7_daial_top = top;
-			Set(top, "st7_dial" + i, d);
+			Scenes.Set(top, "st7_dial" + i, d);
 		}
 		// The statue window.
 		st7_douzou dz = C<st7_douzou>(O("douzou", m.st7_douzou, true, typeof(st7_douzou)));
@@ -188,7 +180,7 @@ public class Stage5To7Tests : IDisposable
 		dz.douzou_seikou = O("douzou_seikou", m.st7_douzou, false); dz.douzou_def = O("douzou_def", m.st7_douzou);
 		st7_douzou_c dc = C<st7_douzou_c>(O("douzou_c", m.st7_douzou, true, typeof(st7_douzou_c)));
 		dc.item_m = m; dc.st7_douzou = dz;
-		Batu("douzou_batu", m.st7_douzou);
+		Scenes.Close("douzou_batu", m.st7_douzou);
 	}
 
 	[Fact]

@@ -45,13 +45,6 @@ public class Stage8To10Tests : IDisposable
 		return j;
 	}
 
-	static get_ui Close(string name, GameObject panel)
-	{
-		get_ui g = O(name, panel, true, typeof(get_ui)).GetComponent<get_ui>();
-		g.oya = panel; g.item_m = C<item_m>("item_m"); g.config = C<config>("config");
-		return g;
-	}
-
 	/// <summary>Loads the stage with its own scene parts.</summary>
 	void Play(int st_lv, Action extras)
 	{
@@ -98,7 +91,7 @@ public class Stage8To10Tests : IDisposable
 		ono_ui ui = O("ono_ui", im.st8_ono, true, typeof(ono_ui)).GetComponent<ono_ui>();
 		ui.gouyoku = O("gouyoku", im.st8_ono, false);
 		ui.muyoku = O("muyoku", im.st8_ono, false);
-		get_ui close = Close("ono_batu", im.st8_ono);
+		get_ui close = Scenes.Close("ono_batu", im.st8_ono);
 		close.ono_ui = ui;
 		foreach (string ax in "ono_g ono_s ono_n".Split(' ')) {
 			ono_ui_c b = O(ax, im.st8_ono, true, typeof(ono_ui_c)).GetComponent<ono_ui_c>();
@@ -198,14 +191,14 @@ public class Stage8To10Tests : IDisposable
 		st9_roket gauge = O("gauge", im.st9_rocket, true, typeof(st9_roket)).GetComponent<st9_roket>();
 		gauge.item_m = im;
 		for (int i = 1; i <= 8; i++) Set(gauge, "memori" + i, O("memori" + i, im.st9_rocket, true, typeof(UISprite)));
-		Close("rk_batu", im.st9_rocket);
+		Scenes.Close("rk_batu", im.st9_rocket);
 		st9_hon_moji hon = O("hon", im.st9_hon, true, typeof(st9_hon_moji)).GetComponent<st9_hon_moji>();
 		hon.item_m = im;
 		for (int i = 1; i <= 8; i++) Set(hon, "h" + i, O("h" + i, im.st9_hon, true, typeof(UILabel)).GetComponent<UILabel>());
-		Close("hon_batu", im.st9_hon);
+		Scenes.Close("hon_batu", im.st9_hon);
 		Judge<st9_n, st9_nc>(im.st9_n, "st9_ok", "jiji_g jiji_r jiji_b jiji_y");
 		Judge<st9_tana, st9_tana_c>(im.st9_tana, "tana_ok", "a1 a2 a3 a4 b1 b2 b3 b4 c1 c2 c3 c4 d1 d2 d3 d4");
-		Close("st9_batu", im.st9_rocket2);
+		Scenes.Close("st9_batu", im.st9_rocket2);
 	}
 
 	/// <summary>Stage 9 up to the open shelf: the star gauge, the dynamite on the pen stand, the colour box, the book; returns the slot the book names.</summary>
