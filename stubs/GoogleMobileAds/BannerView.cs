@@ -8,9 +8,6 @@ namespace GoogleMobileAds.Api
 	{
 		public static BannerView Last { get; private set; }
 
-		public string AdUnitId { get; }
-		// AdPosition is declared in src/GoogleMobileAds/Api (the game assembly), which this assembly cannot see.
-		public Enum Position { get; }
 		public bool IsLoaded { get; private set; }
 		public bool IsShown { get; private set; }
 		public bool IsDestroyed { get; private set; }
@@ -21,10 +18,9 @@ namespace GoogleMobileAds.Api
 		public event EventHandler<EventArgs> OnAdClosed;
 		public event EventHandler<EventArgs> OnAdLeavingApplication;
 
+		// AdPosition is declared in src/GoogleMobileAds/Api (the game assembly), which this assembly cannot see.
 		public BannerView(string adUnitId, AdSize adSize, Enum position)
 		{
-			AdUnitId = adUnitId;
-			Position = position;
 			Last = this;
 		}
 

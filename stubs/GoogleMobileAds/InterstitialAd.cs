@@ -10,7 +10,6 @@ namespace GoogleMobileAds.Api
 
 		private bool loaded;
 
-		public string AdUnitId { get; }
 		public bool IsDestroyed { get; private set; }
 
 		public event EventHandler<EventArgs> OnAdLoaded;
@@ -19,7 +18,6 @@ namespace GoogleMobileAds.Api
 
 		public InterstitialAd(string adUnitId)
 		{
-			AdUnitId = adUnitId;
 		}
 
 		public void LoadAd(AdRequest request)
