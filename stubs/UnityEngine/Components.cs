@@ -49,8 +49,6 @@ namespace UnityEngine
 	public struct RaycastHit
 	{
 		public Collider collider;
-		public float distance;
-		public Vector3 point;
 	}
 
 	public static class Physics
@@ -67,7 +65,7 @@ namespace UnityEngine
 					float d;
 					if (b != null && b.enabled && b.Hit(ray, out d) && d <= best) {
 						best = d; any = true;
-						hitInfo = new RaycastHit { collider = b, distance = d, point = ray.origin + ray.direction * d };
+						hitInfo = new RaycastHit { collider = b };
 					}
 				}
 			}
@@ -185,7 +183,6 @@ namespace UnityEngine
 
 	public class Renderer : Component
 	{
-		public bool enabled = true;
 		public Material material;
 	}
 

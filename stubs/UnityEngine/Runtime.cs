@@ -24,7 +24,6 @@ namespace UnityEngine
 		public static bool GetKey(KeyCode key) { return key == KeyCode.Mouse0 && now; }
 		public static bool GetKeyDown(KeyCode key) { return key == KeyCode.Mouse0 && now && !before; }
 		public static bool GetKeyUp(KeyCode key) { return key == KeyCode.Mouse0 && !now && before; }
-		public static bool GetMouseButton(int button) { return GetKey(button == 0 ? KeyCode.Mouse0 : KeyCode.None); }
 		public static bool GetMouseButtonDown(int button) { return GetKeyDown(button == 0 ? KeyCode.Mouse0 : KeyCode.None); }
 		public static bool GetMouseButtonUp(int button) { return GetKeyUp(button == 0 ? KeyCode.Mouse0 : KeyCode.None); }
 	}
@@ -37,7 +36,6 @@ namespace UnityEngine
 		public static int GetInt(string key, int defaultValue) { object v; return prefs.TryGetValue(key, out v) && v is int ? (int)v : defaultValue; }
 		public static void SetString(string key, string value) { prefs[key] = value; }
 		public static string GetString(string key, string defaultValue) { object v; return prefs.TryGetValue(key, out v) && v is string ? (string)v : defaultValue; }
-		public static bool HasKey(string key) { return prefs.ContainsKey(key); }
 		public static void DeleteAll() { prefs.Clear(); }
 		/// <summary>Host-facing: every saved key with its value, sorted.</summary>
 		public static SortedDictionary<string, object> All { get { return new SortedDictionary<string, object>(prefs); } }
@@ -67,7 +65,6 @@ namespace UnityEngine.SceneManagement
 {
 	public class AsyncOperation
 	{
-		public bool isDone;
 	}
 
 	public static class SceneManager
