@@ -66,6 +66,14 @@ public class Stage8To10Tests : IDisposable
 		Engine.Run(seconds);
 	}
 
+	/// <summary>A wrong answer: the panel says so and the basin appears above the hero.</summary>
+	void BasinDrops()
+	{
+		Assert.True(F("tigau").activeSelf);
+		Engine.Run(1.5f);
+		Assert.Equal(new Vector3(ck.transform.position.x, 4, ck.transform.position.z), F("tarai(Clone)").transform.position);
+	}
+
 	static GameObject Kid(GameObject panel, string name) { return panel.transform.Find(name).gameObject; }
 
 	static void Click(string name, float seconds = 0)
@@ -153,9 +161,7 @@ public class Stage8To10Tests : IDisposable
 		Tap(F("takara(Clone)"));
 		Click("art_b1");
 		Click("st6_ok");
-		Assert.True(F("tigau").activeSelf);
-		Engine.Run(1.5f);
-		Assert.Equal(new Vector3(ck.transform.position.x, 4, ck.transform.position.z), F("tarai(Clone)").transform.position);
+		BasinDrops();
 		Assert.False(im.st8_n.activeSelf);
 		Assert.Empty(Engine.Errors);
 	}
@@ -274,9 +280,7 @@ public class Stage8To10Tests : IDisposable
 		Play(9, Stage9);
 		Tap(F("st9tana(Clone)"));
 		Click("tana_ok");
-		Assert.True(F("tigau").activeSelf);
-		Engine.Run(1.5f);
-		Assert.Equal(new Vector3(ck.transform.position.x, 4, ck.transform.position.z), F("tarai(Clone)").transform.position);
+		BasinDrops();
 		Assert.False(im.st9_tana.activeSelf);
 		Assert.Empty(Engine.Errors);
 	}
@@ -410,9 +414,7 @@ public class Stage8To10Tests : IDisposable
 		Assert.Equal(0, pictures.g_bangou);
 		Assert.Equal(Color.white, C<UISprite>(right).color);
 		Click("st10_n2_ok");
-		Assert.True(F("tigau").activeSelf);
-		Engine.Run(1.5f);
-		Assert.Equal(new Vector3(ck.transform.position.x, 4, ck.transform.position.z), F("tarai(Clone)").transform.position);
+		BasinDrops();
 		Assert.Equal("", C<Animator>("danbol_l(Clone)").state);
 		Assert.Empty(Engine.Errors);
 	}
