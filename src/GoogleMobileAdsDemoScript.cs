@@ -48,10 +48,6 @@ using GoogleMobileAds.Api;
 
 			bannerView.Show();
 			RequestInterstitial();
-			interstitial.OnAdClosed += (object sender, System.EventArgs args) =>{
-				interstitial.Destroy();
-				RequestInterstitial();
-			};
 		}
 
 		void Update()
@@ -105,6 +101,7 @@ using GoogleMobileAds.Api;
 			
 			// Initialize an InterstitialAd.
 				interstitial = new InterstitialAd(adUnitId);
+				deg();
 
 				AdRequest request = new AdRequest.Builder()
 				.AddTestDevice("SIMULATOR")

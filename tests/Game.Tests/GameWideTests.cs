@@ -247,6 +247,10 @@ public class GameWideTests
 		Assert.Equal(1, InterstitialAd.ShowCount);
 		m.SendMessage("OnApplicationPause", false);
 		Assert.Equal(2, InterstitialAd.ShowCount);
+		m.SendMessage("OnApplicationPause", true);
+		m.SendMessage("OnApplicationPause", false);
+		m.SendMessage("OnApplicationPause", false);
+		Assert.Equal(3, InterstitialAd.ShowCount);
 		Assert.Empty(Engine.Errors);
 	}
 
