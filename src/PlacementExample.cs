@@ -2,8 +2,8 @@ using UnityEngine;
 using TapjoyUnity;
 
 /// <summary>
-/// Tapjoy turn of the hint button: shows the direct-play placement and, once it is shown, hands the
-/// hint on as st_maneger does for a shown AppLovin interstitial.
+/// Tapjoy turn of the hint button: requests the direct-play placement, shows it once its content is
+/// ready and, once it is shown, hands the hint on as st_maneger does for a shown AppLovin interstitial.
 /// </summary>
 public class PlacementExample : MonoBehaviour {
 
@@ -11,8 +11,13 @@ public class PlacementExample : MonoBehaviour {
 
 	public void oshow_direct () {
 		TJPlacement.OnContentShow += content_show;
+		TJPlacement.OnContentReady += content_ready;
 		directPlay = TJPlacement.CreatePlacement ("video_unit");
 		directPlay.RequestContent ();
+	}
+
+	void content_ready (TJPlacement placement) {
+		TJPlacement.OnContentReady -= content_ready;
 		directPlay.ShowContent ();
 	}
 

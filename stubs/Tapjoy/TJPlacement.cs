@@ -1,11 +1,13 @@
-// Plain stand-in for the Tapjoy SDK: no network; RequestContent marks the content ready and ShowContent
-// reports it shown at once through OnContentShow.
+// Plain stand-in for the Tapjoy SDK: no network; RequestContent makes the content ready on a later engine frame
+// and then raises OnContentReady; ShowContent reports it shown through OnContentShow only once it is ready.
 using System;
+using UnityEngine;
 
 namespace TapjoyUnity
 {
 	public class TJPlacement
 	{
+		public static event Action<TJPlacement> OnContentReady;
 		public static event Action<TJPlacement> OnContentShow;
 
 		private bool ready;
@@ -17,12 +19,25 @@ namespace TapjoyUnity
 
 		public void RequestContent()
 		{
-			ready = true;
+			float asked = Engine.time;
+			Action onFrame = null;
+			onFrame = () => {
+				if (Engine.time <= asked) return;
+				Engine.OnFrame -= onFrame;
+				ready = true;
+				if (OnContentReady != null) OnContentReady(this);
+			};
+			Engine.OnFrame += onFrame;
+		}
+
+		public bool IsContentReady()
+		{
+			return ready;
 		}
 
 		public void ShowContent()
 		{
-			if (ready && OnContentShow != null) OnContentShow(this);
+			if (IsContentReady() && OnContentShow != null) OnContentShow(this);
 		}
 	}
 }
