@@ -1314,7 +1314,7 @@ public class chara_koudou : MonoBehaviour {
 
 	/// <summary>
 	/// Turns the body to face 0° and fires the action inside a small window either side of 0. Yaw
-	/// reads as 355–359 or 0–3, so an exact 0 or 359–360 reading fires nothing on that step.
+	/// reads as 355–360 or 0–3, so the window covers 355° to 3° with no hole.
 	/// item_koudou resets tap_on to 0, so it fires once.
 	/// </summary>
 	void c_walk_end(GameObject body)
@@ -1322,11 +1322,11 @@ public class chara_koudou : MonoBehaviour {
 		body.transform.rotation = Quaternion.Slerp (body.transform.rotation, Quaternion.Euler(Vector3.zero), Time.deltaTime * 5.0f);
 
 		if (body.transform.eulerAngles.y > 355 ) {
-			if (body.transform.eulerAngles.y < 359) {
+			if (body.transform.eulerAngles.y < 360) {
 				item_koudou ();
 			}
 		}
-		if (body.transform.eulerAngles.y > 0) {
+		if (body.transform.eulerAngles.y >= 0) {
 			if (body.transform.eulerAngles.y < 3) {
 				item_koudou ();
 			}

@@ -138,6 +138,18 @@ public class StageSceneTests : System.IDisposable
 	}
 
 	[Fact]
+	public void Walk_that_ends_facing_straight_ahead_still_acts()
+	{
+		Scenes.Play(1);
+		GameObject mago = F("magonote(Clone)");
+		Ck.transform.position = mago.transform.position - new Vector3(0, 0, 2);
+		Scenes.Tap(mago);
+		Engine.Run(5);
+		Assert.True(Im.get_ui1.activeSelf);
+		Assert.Empty(Engine.Errors);
+	}
+
+	[Fact]
 	public void J8_pickup_window_labels_icons_and_selecting_an_item()
 	{
 		Scenes.Play(10);
