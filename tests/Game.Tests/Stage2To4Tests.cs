@@ -241,7 +241,9 @@ public class Stage2To4Tests : IDisposable
 			GameObject o = Scenes.Obj("door_" + i, hc.door, true, typeof(BoxCollider), typeof(MeshRenderer));
 			o.transform.localPosition = new Vector3(1.5f * i - 3.75f, 0, 0);
 			typeof(door).GetField("o_door" + i).SetValue(d, o);
-			typeof(door).GetField("pos" + i).SetValue(d, Scenes.Obj("pos" + i, o));
+			GameObject pos = Scenes.Obj("pos" + i, o);
+			pos.transform.localPosition = Vector3.zero;
+			typeof(door).GetField("pos" + i).SetValue(d, pos);
 		}
 		d.do3 = d.o_door3;
 		d.jiji = Scenes.Prefab("jiji01", typeof(BoxCollider), typeof(Animator), typeof(jiji));
