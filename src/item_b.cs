@@ -248,6 +248,9 @@ public class item_b : MonoBehaviour {
 			chara_koudou.hel_atama ();
 		} else if (st_maneger.st_lv == 4) {
 			chara_koudou.hushigi_st ();
+			hushigi_bg.SetActive (true);
+			door door1 = GameObject.Find ("door(Clone)").GetComponent<door> ();
+			door1.add_mat ();
         } else if (st_maneger.st_lv == 6) {
             chara_koudou.daina_st();
         } else if (st_maneger.st_lv == 7) {
@@ -275,6 +278,9 @@ public class item_b : MonoBehaviour {
 			chara_koudou.def_atama ();
 		} else if (st_maneger.st_lv == 4) {
 			chara_koudou.hushigi_end ();
+			hushigi_bg.SetActive (false);
+			door door1 = GameObject.Find ("door(Clone)").GetComponent<door> ();
+			door1.def_mat ();
         } else if (st_maneger.st_lv == 6) {
             chara_koudou.daina_end();
         } else if (st_maneger.st_lv == 7) {
@@ -296,6 +302,8 @@ public class item_b : MonoBehaviour {
 
 			if (st_maneger.st_lv == 6) {
 				chara_koudou.magic_st ();
+		} else if (st_maneger.st_lv == 7) {
+			chara_koudou.dori_hel_atama ();
 		} else if (st_maneger.st_lv == 9) {
 			chara_koudou.baketu_st ();
             } else if (st_maneger.st_lv == 10) {
@@ -306,6 +314,8 @@ public class item_b : MonoBehaviour {
 
 			if (st_maneger.st_lv == 6) {
             chara_koudou.magic_end ();
+		} else if (st_maneger.st_lv == 7) {
+			chara_koudou.def_atama ();
 		} else if (st_maneger.st_lv == 9) {
 			chara_koudou.baketu_end ();
             } else if (st_maneger.st_lv == 10) {
@@ -314,12 +324,16 @@ public class item_b : MonoBehaviour {
     }
 
 	void bt3_tukeru () {
-				if (st_maneger.st_lv == 10) {
+				if (st_maneger.st_lv == 9) {
+					chara_koudou.baketu_st ();
+				} else if (st_maneger.st_lv == 10) {
         					chara_koudou.rope_st ();
                     }
 	}
 	void bt3_kesu () {
-        if (st_maneger.st_lv == 10) {
+        if (st_maneger.st_lv == 9) {
+            chara_koudou.baketu_end ();
+        } else if (st_maneger.st_lv == 10) {
             chara_koudou.rope_end();
         }
 	}

@@ -265,6 +265,13 @@ public class Stage8To10Tests : IDisposable
 		Assert.Equal("Fueled the bucket", im.label_e.text);
 		Assert.Equal(2, im.item3);
 		Click("get_batu", 0.6f);
+		// Off, the dynamite on, then a swap straight to the fuelled bucket shows it; a swap away hides it.
+		Click("bt3"); Click("bt1"); Click("bt3");
+		Assert.True(ck.baketu.activeSelf);
+		Assert.False(ck.dainamai.activeSelf);
+		Click("bt1");
+		Assert.False(ck.baketu.activeSelf);
+		Click("bt3");
 		Tap(F("dokan_h"), 14);
 		Tap(F("roket(Clone)"), 4);
 		Assert.True(im.st9_rocket2.activeSelf);
