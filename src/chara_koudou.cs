@@ -1742,10 +1742,10 @@ public class chara_koudou : MonoBehaviour {
 
 
 
-			} else if ((item_o.name == "dokan_b" && dokan_seikai == 0) ||
-			           (item_o.name == "dokan_g" && dokan_seikai == 0) ||
-			           (item_o.name == "dokan_r" && dokan_seikai == 0) ||
-			           (item_o.name == "dokan_y" && dokan_seikai == 0)) {
+			} else if ((item_o.name == "dokan_b" && dokan_seikai != 1) ||
+			           (item_o.name == "dokan_g" && dokan_seikai != 2) ||
+			           (item_o.name == "dokan_r" && dokan_seikai != 3) ||
+			           (item_o.name == "dokan_y" && dokan_seikai != 4)) {
 				if (dokan_ones == 0) {
 					
 					sound_i = Instantiate (st_voi4);

@@ -430,7 +430,7 @@ public class item_m : MonoBehaviour
 				sound_i = UnityEngine.Object.Instantiate(get_se);
 			}
 		}
-		else if (st_lv == 10)
+		else if (st_lv == 10 && item1 == 0)
 		{
 			item1 = 1;
 			toji_get_ui();

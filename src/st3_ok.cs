@@ -19,6 +19,7 @@ public class st3_ok : MonoBehaviour {
 	public GameObject snow_se ;
 	GameObject sound_i ;
 	public item_m item_m ;
+	bool ones ;//１回だけ
 
 	// Use this for initialization
 	void Start () {
@@ -31,6 +32,11 @@ public class st3_ok : MonoBehaviour {
 	
 	}
 	void OnClick () {
+		// One answer per panel: a second press while it closes is ignored.
+		if(ones){
+			return ;
+		}
+		ones = true ;
 		// a_reru must have at least four entries; rows left unmarked stay 0 and fail unless the
 		// answer holds 0.
 		if(retu1 == pen_tate.a_reru[0]){

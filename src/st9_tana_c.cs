@@ -28,11 +28,10 @@ public class st9_tana_c : MonoBehaviour
 	{
 		sound_i = (GameObject)Instantiate(oshi_se);        //再生音を変える
 
-		// The ones flag is per button. After picking a1 then b1, a1 still holds true, so its next
-		// click deselects instead of selecting.
+		// The ones flag is per button and col_reset clears it, so only the selected slot deselects.
 		if (!ones) {        //押された時の処理
-			ones = true;
 			st9_tana.col_reset();        //一回全部のカラーをリセットさせる
+			ones = true;
 			col_sentaku();        //押したオブジェクトをオレンジ色に
 			kensaku();
 		} else {
@@ -46,6 +45,7 @@ public class st9_tana_c : MonoBehaviour
 	public void col_d()        //元の色に戻す
 	{
 		GetComponent<UISprite>().color = new Color(0.2f, 0.2f, 0.2f);
+		ones = false;
 	}
 
 	void col_sentaku()        //色を変える
