@@ -8,7 +8,7 @@ public class GameWideTests
 	public GameWideTests() { Engine.Reset(); }
 
 	[Fact]
-	public void J2_title_loading_continue_buttons_and_restart_prompt()
+	public void title_loading_continue_buttons_and_restart_prompt()
 	{
 		Engine.Build(() => Scenes.Obj("title", null, true, typeof(tittle00)));
 		Engine.Frame();
@@ -64,7 +64,7 @@ public class GameWideTests
 	}
 
 	[Fact]
-	public void J3_stage_button_and_next_stage_screen()
+	public void stage_button_and_next_stage_screen()
 	{
 		st_maneger m = Scenes.Boot();
 		GameObject wrong = null, st5 = null;
@@ -113,7 +113,7 @@ public class GameWideTests
 	}
 
 	[Fact]
-	public void J5_config_window_and_sound_toggle()
+	public void config_window_and_sound_toggle()
 	{
 		st_maneger m = Scenes.Boot();
 		m.tuto = 6;
@@ -154,7 +154,7 @@ public class GameWideTests
 	}
 
 	[Fact]
-	public void J13_ending_chain_prices_locks_and_return_to_the_collection()
+	public void ending_chain_prices_locks_and_return_to_the_collection()
 	{
 		st_maneger m = Scenes.Boot();
 		m.ending = 2;
@@ -225,7 +225,7 @@ public class GameWideTests
 	}
 
 	[Fact]
-	public void J14_banner_interstitial_and_resume_ads()
+	public void banner_interstitial_and_resume_ads()
 	{
 		st_maneger m = Scenes.Boot();
 		Engine.Build(() => Scenes.Blank(Scenes.Obj("hint_m", null, true, typeof(hint_m))));
@@ -255,7 +255,7 @@ public class GameWideTests
 	}
 
 	[Fact]
-	public void J15_one_localized_object_per_system_language()
+	public void one_localized_object_per_system_language()
 	{
 		UISpriteLocalize loc = null;
 		Engine.Build(() => {
@@ -276,7 +276,7 @@ public class GameWideTests
 	}
 
 	[Fact]
-	public void J16_effects_close_remove_cycle_and_launch()
+	public void effects_close_remove_cycle_and_launch()
 	{
 		CloseEffect close = null;
 		GameObject dots = null, spark = null, snd = null, box = null, rope = null, door = null;

@@ -7,7 +7,7 @@ public class SaveDataTests
 	public SaveDataTests() { Engine.Reset(); }
 
 	[Fact]
-	public void J1_first_launch_writes_defaults_and_a_relaunch_reads_them_back()
+	public void first_launch_writes_defaults_and_a_relaunch_reads_them_back()
 	{
 		st_maneger first = new GameObject("st_maneger").AddComponent<st_maneger>();
 		Assert.Equal(1, PlayerPrefs.GetInt("st_start01"));

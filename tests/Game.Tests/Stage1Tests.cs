@@ -7,7 +7,7 @@ public class Stage1Tests
 	public Stage1Tests() { Engine.Reset(); }
 
 	[Fact]
-	public void J17_scratcher_on_the_bed_charges_cuts_brings_the_potion_and_clears()
+	public void scratcher_on_the_bed_charges_cuts_brings_the_potion_and_clears()
 	{
 		Scenes.Play(1);
 		item_m im = GameObject.Find("item_m").GetComponent<item_m>();

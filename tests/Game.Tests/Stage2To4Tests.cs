@@ -74,7 +74,7 @@ public class Stage2To4Tests : IDisposable
 	}
 
 	[Fact]
-	public void J18_stage2_posters_dials_8_9_open_the_chest_and_the_helmet_survives_the_button_basin()
+	public void stage2_posters_dials_8_9_open_the_chest_and_the_helmet_survives_the_button_basin()
 	{
 		Scenes.StageExtras = Stage2Extras;
 		Scenes.Play(2);
@@ -180,7 +180,7 @@ public class Stage2To4Tests : IDisposable
 	static void Mark(int row, int value) { Scenes.Click(In(Im.st3_n, "p_" + "crl"[value - 1] + row)); }
 
 	[Fact]
-	public void J19_stage3_pen_rows_open_the_chest_bring_snow_and_the_bath_gives_the_potion()
+	public void stage3_pen_rows_open_the_chest_bring_snow_and_the_bath_gives_the_potion()
 	{
 		Scenes.StageExtras = Stage3Extras;
 		int[] pens = Stage3Rows();
@@ -286,7 +286,7 @@ public class Stage2To4Tests : IDisposable
 	}
 
 	[Fact]
-	public void J20_stage4_clock_code_opens_the_chest_and_door_3_with_the_glasses_gives_the_potion()
+	public void stage4_clock_code_opens_the_chest_and_door_3_with_the_glasses_gives_the_potion()
 	{
 		Scenes.StageExtras = Stage4Extras;
 		Scenes.Play(4);

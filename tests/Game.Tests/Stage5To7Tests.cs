@@ -184,7 +184,7 @@ public class Stage5To7Tests : IDisposable
 	}
 
 	[Fact]
-	public void J21_stage5_jiji_drop_the_parts_the_coloured_parts_open_the_chest_and_bring_the_potion()
+	public void stage5_jiji_drop_the_parts_the_coloured_parts_open_the_chest_and_bring_the_potion()
 	{
 		// A wrong colour code on the chest window drops the basin.
 		Play(5, Stage5);
@@ -257,7 +257,7 @@ public class Stage5To7Tests : IDisposable
 	}
 
 	[Fact]
-	public void J22_stage6_switches_open_the_box_dynamite_blows_the_crate_magic_hand_on_the_head_brings_the_potion()
+	public void stage6_switches_open_the_box_dynamite_blows_the_crate_magic_hand_on_the_head_brings_the_potion()
 	{
 		// Wrong switches drop the basin.
 		Play(6, Stage6);
@@ -313,7 +313,7 @@ public class Stage5To7Tests : IDisposable
 	}
 
 	[Fact]
-	public void J23_stage7_tiles_dials_statue_and_cannon_with_the_drill_helmet_break_the_wall()
+	public void stage7_tiles_dials_statue_and_cannon_with_the_drill_helmet_break_the_wall()
 	{
 		// A wrong dial code drops the basin.
 		Play(7, Stage7);

@@ -110,7 +110,7 @@ public class Stage8To10Tests : IDisposable
 	}
 
 	[Fact]
-	public void J24_stage8_axe_by_the_stand_rule_then_switches_2_3_4_9_open_the_chest_and_the_potion()
+	public void stage8_axe_by_the_stand_rule_then_switches_2_3_4_9_open_the_chest_and_the_potion()
 	{
 		Play(8, Stage8);
 		ono_dai dai = C<ono_dai>("ono_dai(Clone)");
@@ -243,7 +243,7 @@ public class Stage8To10Tests : IDisposable
 	}
 
 	[Fact]
-	public void J25_stage9_gauge_pens_book_shelf_pipe_bucket_and_fuel_launch_the_rocket()
+	public void stage9_gauge_pens_book_shelf_pipe_bucket_and_fuel_launch_the_rocket()
 	{
 		Play(9, Stage9);
 		string slot = ToTheShelf();
@@ -293,7 +293,7 @@ public class Stage8To10Tests : IDisposable
 	}
 
 	[Fact]
-	public void J25_a_tap_on_the_exit_pipe_from_inside_the_right_pipe_arms_no_spear_trap()
+	public void a_tap_on_the_exit_pipe_from_inside_the_right_pipe_arms_no_spear_trap()
 	{
 		// Into the pipe the shelf names at once, while the camera still pans to the pipes: the pan's end frees the taps.
 		Play(9, Stage9);
@@ -342,7 +342,7 @@ public class Stage8To10Tests : IDisposable
 	}
 
 	[Fact]
-	public void J26_stage10_flags_open_the_chest_the_hammer_opens_the_pipes_the_picture_the_box_and_the_rope_brings_the_potion()
+	public void stage10_flags_open_the_chest_the_hammer_opens_the_pipes_the_picture_the_box_and_the_rope_brings_the_potion()
 	{
 		// Up on the mushroom: five seconds later the black scratcher is handed over.
 		Play(10, Stage10);
@@ -409,7 +409,7 @@ public class Stage8To10Tests : IDisposable
 	}
 
 	[Fact]
-	public void J26_the_chosen_picture_pressed_again_is_deselected_and_the_empty_answer_drops_the_basin()
+	public void the_chosen_picture_pressed_again_is_deselected_and_the_empty_answer_drops_the_basin()
 	{
 		Play(10, Stage10);
 		Tap(F("danbol_l(Clone)"));

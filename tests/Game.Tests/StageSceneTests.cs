@@ -27,7 +27,7 @@ public class StageSceneTests : System.IDisposable
 	}
 
 	[Fact]
-	public void J4_stage_setup_places_props_labels_and_progress_for_the_order()
+	public void stage_setup_places_props_labels_and_progress_for_the_order()
 	{
 		Scenes.StageExtras = () => St.raretu_set = 1;
 		Scenes.Play(9);
@@ -56,7 +56,7 @@ public class StageSceneTests : System.IDisposable
 	}
 
 	[Fact]
-	public void J6_tutorial_panels_lead_from_tu1_to_saved_tuto_6()
+	public void tutorial_panels_lead_from_tu1_to_saved_tuto_6()
 	{
 		Scenes.Play(1, tuto: 0);
 		item_m im = Im;
@@ -102,7 +102,7 @@ public class StageSceneTests : System.IDisposable
 	}
 
 	[Fact]
-	public void J7_tap_walks_the_hero_the_camera_follows_and_a_floor_swipe_pans()
+	public void tap_walks_the_hero_the_camera_follows_and_a_floor_swipe_pans()
 	{
 		Scenes.Play(1);
 		GameObject ba = F("ba00"), cam = F("Main Camera");
@@ -150,7 +150,7 @@ public class StageSceneTests : System.IDisposable
 	}
 
 	[Fact]
-	public void J8_pickup_window_labels_icons_and_selecting_an_item()
+	public void pickup_window_labels_icons_and_selecting_an_item()
 	{
 		Scenes.Play(10);
 		item_m im = Im;
@@ -238,7 +238,7 @@ public class StageSceneTests : System.IDisposable
 	}
 
 	[Fact]
-	public void J9_swatches_mix_into_the_selected_scratcher_or_part()
+	public void swatches_mix_into_the_selected_scratcher_or_part()
 	{
 		Scenes.StageExtras = Swatches;
 		Scenes.Play(5);
@@ -337,7 +337,7 @@ public class StageSceneTests : System.IDisposable
 	}
 
 	[Fact]
-	public void J10_hint_button_shows_the_stage_hint_after_an_ad_alternating_providers()
+	public void hint_button_shows_the_stage_hint_after_an_ad_alternating_providers()
 	{
 		Scenes.StageExtras = HintCloses;
 		Scenes.Play(2);
@@ -386,7 +386,7 @@ public class StageSceneTests : System.IDisposable
 	}
 
 	[Fact]
-	public void J11_death_counts_a_game_over_and_an_ad_retry_takes_it_back()
+	public void death_counts_a_game_over_and_an_ad_retry_takes_it_back()
 	{
 		Scenes.Play(2);
 		CameraMove cm = Cam;
@@ -417,7 +417,7 @@ public class StageSceneTests : System.IDisposable
 	}
 
 	[Fact]
-	public void J12_clear_locks_input_swaps_the_bgm_opens_ui_clear_and_saves_the_next_stage()
+	public void clear_locks_input_swaps_the_bgm_opens_ui_clear_and_saves_the_next_stage()
 	{
 		Scenes.StageExtras = () => St.raretu_set = 1;
 		Scenes.Play(3);
