@@ -7,7 +7,7 @@ public class game_over : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		st_maneger = GameObject.Find("st_maneger").GetComponent<st_maneger>();
-		label = ((Component)this.transform).GetComponent<UILabel>();
+		label = transform.GetComponent<UILabel>();
 		// Shows the stored count, and govl refreshes it after a change.
 		label.text = st_maneger.game_over.ToString();
 	}

@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 
 public class item_m : MonoBehaviour
@@ -298,7 +297,7 @@ public class item_m : MonoBehaviour
 
 	private void tu1_f()
 	{
-		tu1.SetActive(value: true);
+		tu1.SetActive(true);
 	}
 
 	/// <summary>
@@ -309,7 +308,7 @@ public class item_m : MonoBehaviour
 	{
 		st_maneger.tuto = 2;
 		cam_rock = true;
-		tu2.SetActive(value: true);
+		tu2.SetActive(true);
 	}
 
 	public void tu3_f()
@@ -325,13 +324,13 @@ public class item_m : MonoBehaviour
 	{
 		st_maneger.tuto = 4;
 		cam_rock = true;
-		tu3.SetActive(value: true);
-		tu3y.SetActive(value: true);
+		tu3.SetActive(true);
+		tu3y.SetActive(true);
 	}
 
 	public void tu3y_f()
 	{
-		tu3y.SetActive(value: false);
+		tu3y.SetActive(false);
 	}
 
 	public void tu4_f()
@@ -346,13 +345,13 @@ public class item_m : MonoBehaviour
 	{
 		cam_rock = true;
 		st_maneger.tuto = 5;
-		tu4.SetActive(value: true);
-		tu4y.SetActive(value: true);
+		tu4.SetActive(true);
+		tu4y.SetActive(true);
 	}
 
 	public void tu4y_f()
 	{
-		tu4y.SetActive(value: false);
+		tu4y.SetActive(false);
 	}
 
 	/// <summary>
@@ -370,10 +369,10 @@ public class item_m : MonoBehaviour
 			// Pickup icons share one window, so all of them are hidden before the new one is
 			// shown.
 			toji_get_ui();
-			g_icon1.SetActive(value: true);
-			icon1.SetActive(value: true);
+			g_icon1.SetActive(true);
+			icon1.SetActive(true);
 			get_item(get_ui1, it1, "孫の手をゲットした", "I got Scratcher", "得到了搔痒棒", "得到了搔癢棒");
-			sound_i = UnityEngine.Object.Instantiate(get_se);
+			sound_i = Instantiate(get_se);
 			// Only the first tutorial pickup advances the tutorial, from step 2 to 3.
 			if (st_maneger.tuto == 2)
 			{
@@ -384,28 +383,28 @@ public class item_m : MonoBehaviour
 		{
 			item1 = 1;
 			toji_get_ui();
-			g_icon2.SetActive(value: true);
-			icon2.SetActive(value: true);
+			g_icon2.SetActive(true);
+			icon2.SetActive(true);
 			get_item(get_ui1, it1, "ヘルメットをゲットした", "I got helmet", "得到了安全帽", "得到了安全帽");
-			sound_i = UnityEngine.Object.Instantiate(get_se);
+			sound_i = Instantiate(get_se);
 		}
 		else if (st_lv == 4 && item1 == 0)
 		{
 			item1 = 1;
 			toji_get_ui();
-			g_icon3.SetActive(value: true);
-			icon3.SetActive(value: true);
+			g_icon3.SetActive(true);
+			icon3.SetActive(true);
 			get_item(get_ui1, it1, "不思議メガネをゲットした", "I got sunglasses", "得到了感到\r\n奇怪的眼镜", "得到了感到\r\n奇怪的眼鏡");
-			sound_i = UnityEngine.Object.Instantiate(get_se);
+			sound_i = Instantiate(get_se);
 		}
 		else if (st_lv == 6 && item1 == 0)
 		{
 			item1 = 1;
 			toji_get_ui();
-			g_icon15.SetActive(value: true);
-			icon15.SetActive(value: true);
+			g_icon15.SetActive(true);
+			icon15.SetActive(true);
 			get_item(get_ui1, it1, "ダイナマイトをゲットした", "I got dynamite", "取得了炸药", "得到了炸藥");
-			sound_i = UnityEngine.Object.Instantiate(get_se);
+			sound_i = Instantiate(get_se);
 		}
 		else if (st_lv == 8)
 		{
@@ -415,31 +414,31 @@ public class item_m : MonoBehaviour
 			{
 				ono_on_off(g: true, s: false, n: false);
 				get_item(get_ui1, it1, "金の斧をゲットした", "I got Gold ax", "取得了钱的斧子", "得到了錢的斧子");
-				sound_i = UnityEngine.Object.Instantiate(get_se);
+				sound_i = Instantiate(get_se);
 			}
 			else if (ax_syurui == 1)
 			{
 				ono_on_off(g: false, s: true, n: false);
 				get_item(get_ui1, it1, "銀の斧をゲットした", "I got Silver ax", "取得了银的斧子", "得到了銀的斧子");
-				sound_i = UnityEngine.Object.Instantiate(get_se);
+				sound_i = Instantiate(get_se);
 			}
 			else if (ax_syurui == 2)
 			{
 				ono_on_off(g: false, s: false, n: true);
 				get_item(get_ui1, it1, "普通の斧をゲットした", "I got Ordinary ax", "取得了普通的斧子", "得到了普通的斧子");
-				sound_i = UnityEngine.Object.Instantiate(get_se);
+				sound_i = Instantiate(get_se);
 			}
 		}
 		else if (st_lv == 10 && item1 == 0)
 		{
 			item1 = 1;
 			toji_get_ui();
-			g_icon10.SetActive(value: true);
-			icon10.SetActive(value: true);
+			g_icon10.SetActive(true);
+			icon10.SetActive(true);
 			// The black scratcher sets colour index 7, matching irotuke and mago_black.
 			magonote_c = 7;
 			get_item(get_ui1, it1, "孫の手（黒）をゲットした", "I got Scratcher", "取得了搔痒耙", "得到了搔癢棒");
-			sound_i = UnityEngine.Object.Instantiate(get_se);
+			sound_i = Instantiate(get_se);
 		}
 	}
 
@@ -470,10 +469,10 @@ public class item_m : MonoBehaviour
 		item2 = 1;
 		doril_f = 1;
 		toji_get_ui();
-		g_icon17.SetActive(value: true);
-		icon17.SetActive(value: true);
+		g_icon17.SetActive(true);
+		icon17.SetActive(true);
 		get_item(get_ui1, it1, "ドリルメットに改造した", "I got drill　helmet", "改造成了训练安全帽", "改造成了訓練安全帽");
-		sound_i = UnityEngine.Object.Instantiate(get_se);
+		sound_i = Instantiate(get_se);
 	}
 
 	public void baketu_meirei0()
@@ -491,16 +490,16 @@ public class item_m : MonoBehaviour
 		item2 = 0;
 		config.conf_lock = true;
 		toji_get_ui();
-		g_icon22.SetActive(value: true);
-		icon22.SetActive(value: true);
-		icon21.SetActive(value: false);
+		g_icon22.SetActive(true);
+		icon22.SetActive(true);
+		icon21.SetActive(false);
 		item_use = 3;
 		item_b item_b = GameObject.Find("bt2").GetComponent<item_b>();
 		item_b.cansel();
 		item_b = GameObject.Find("bt3").GetComponent<item_b>();
 		item_b.siyou();
 		get_item(get_ui1, it1, "バケツに燃料を入れた", "Fueled the bucket", "把燃料放入了桶", "把燃料放入了桶");
-		sound_i = UnityEngine.Object.Instantiate(get_se);
+		sound_i = Instantiate(get_se);
 	}
 
 	public void baketu_meirei2()
@@ -513,7 +512,7 @@ public class item_m : MonoBehaviour
 	/// </summary>
 	private void baketu_meirei3()
 	{
-		icon22.SetActive(value: false);
+		icon22.SetActive(false);
 		item3 = 0;
 		item_b item_b = GameObject.Find("bt3").GetComponent<item_b>();
 		item_b.cansel();
@@ -524,10 +523,10 @@ public class item_m : MonoBehaviour
 		config.conf_lock = true;
 		item2 = 1;
 		toji_get_ui();
-		g_icon16.SetActive(value: true);
-		icon16.SetActive(value: true);
+		g_icon16.SetActive(true);
+		icon16.SetActive(true);
 		get_item(get_ui1, it1, "マジックハンドをゲットした", "I got Magic hand", "得到了机械", "得到了機械");
-		sound_i = UnityEngine.Object.Instantiate(get_se);
+		sound_i = Instantiate(get_se);
 	}
 
 	public void item2_st9()
@@ -535,10 +534,10 @@ public class item_m : MonoBehaviour
 		config.conf_lock = true;
 		item2 = 1;
 		toji_get_ui();
-		g_icon21.SetActive(value: true);
-		icon21.SetActive(value: true);
+		g_icon21.SetActive(true);
+		icon21.SetActive(true);
 		get_item(get_ui1, it1, "バケツをゲットした", "I got bucket", "得到了桶", "得到了桶");
-		sound_i = UnityEngine.Object.Instantiate(get_se);
+		sound_i = Instantiate(get_se);
 	}
 
 	public void item2_st10()
@@ -546,10 +545,10 @@ public class item_m : MonoBehaviour
 		item2 = 1;
 		toji_get_ui();
 		config.conf_lock = true;
-		g_icon23.SetActive(value: true);
-		icon23.SetActive(value: true);
+		g_icon23.SetActive(true);
+		icon23.SetActive(true);
 		get_item(get_ui1, it1, "ハンマーをゲットした", "I got hammer", "得到了铁锤", "得到了鐵錘");
-		sound_i = UnityEngine.Object.Instantiate(get_se);
+		sound_i = Instantiate(get_se);
 	}
 
 	public void item3_st10()
@@ -562,10 +561,10 @@ public class item_m : MonoBehaviour
 		item3 = 1;
 		toji_get_ui();
 		config.conf_lock = true;
-		g_icon24.SetActive(value: true);
-		icon24.SetActive(value: true);
+		g_icon24.SetActive(true);
+		icon24.SetActive(true);
 		get_item(get_ui1, it1, "ロープをゲットした", "I got rope", "得到了绳索", "得到了繩索");
-		sound_i = UnityEngine.Object.Instantiate(get_se);
+		sound_i = Instantiate(get_se);
 	}
 
 	public void item4_st10()
@@ -577,11 +576,11 @@ public class item_m : MonoBehaviour
 	{
 		item4 = 1;
 		toji_get_ui();
-		g_icon25.SetActive(value: true);
-		icon25.SetActive(value: true);
+		g_icon25.SetActive(true);
+		icon25.SetActive(true);
 		config.conf_lock = true;
 		get_item(get_ui1, it1, "ムキムキグローブをゲットした", "I got gloves", "得到了手套", "得到了手套");
-		sound_i = UnityEngine.Object.Instantiate(get_se);
+		sound_i = Instantiate(get_se);
 	}
 
 	public void item5_st10()
@@ -593,11 +592,11 @@ public class item_m : MonoBehaviour
 	{
 		item5 = 1;
 		toji_get_ui();
-		g_icon26.SetActive(value: true);
-		icon26.SetActive(value: true);
+		g_icon26.SetActive(true);
+		icon26.SetActive(true);
 		config.conf_lock = true;
 		get_item(get_ui1, it1, "鎌をゲットした", "I got Sickle", "得到了镰刀", "得到了鐮刀");
-		sound_i = UnityEngine.Object.Instantiate(get_se);
+		sound_i = Instantiate(get_se);
 	}
 
 	/// <summary>
@@ -606,45 +605,45 @@ public class item_m : MonoBehaviour
 	public void pats1()
 	{
 		toji_get_ui();
-		icon11.SetActive(value: true);
-		g_icon11.SetActive(value: true);
+		icon11.SetActive(true);
+		g_icon11.SetActive(true);
 		item2 = 1;
 		config.conf_lock = true;
 		get_item(get_ui1, it2, "パーツ（ドーナツ形）をゲットした", "I got a part (donut shape)", "取得了破片", "取得了破片");
-		sound_i = UnityEngine.Object.Instantiate(get_se);
+		sound_i = Instantiate(get_se);
 	}
 
 	public void pats2()
 	{
 		toji_get_ui();
-		icon12.SetActive(value: true);
-		g_icon12.SetActive(value: true);
+		icon12.SetActive(true);
+		g_icon12.SetActive(true);
 		item3 = 1;
 		config.conf_lock = true;
 		get_item(get_ui1, it3, "パーツ（四角形）をゲットした", "I got a part (rectangle)", "取得了破片", "取得了破片");
-		sound_i = UnityEngine.Object.Instantiate(get_se);
+		sound_i = Instantiate(get_se);
 	}
 
 	public void pats3()
 	{
 		toji_get_ui();
-		icon13.SetActive(value: true);
-		g_icon13.SetActive(value: true);
+		icon13.SetActive(true);
+		g_icon13.SetActive(true);
 		item4 = 1;
 		config.conf_lock = true;
 		get_item(get_ui1, it4, "パーツ（五角形）をゲットした", "I got a part (pentagon)", "取得了破片", "取得了破片");
-		sound_i = UnityEngine.Object.Instantiate(get_se);
+		sound_i = Instantiate(get_se);
 	}
 
 	public void pats4()
 	{
 		toji_get_ui();
-		icon14.SetActive(value: true);
-		g_icon14.SetActive(value: true);
+		icon14.SetActive(true);
+		g_icon14.SetActive(true);
 		item5 = 1;
 		config.conf_lock = true;
 		get_item(get_ui1, it5, "パーツ（三角形）をゲットした", "I got a part (triangle)", "取得了破片", "取得了破片");
-		sound_i = UnityEngine.Object.Instantiate(get_se);
+		sound_i = Instantiate(get_se);
 	}
 
 	/// <summary>
@@ -770,161 +769,161 @@ public class item_m : MonoBehaviour
 	public void mago_red()
 	{
 		magonote_c = 1;
-		icon1.SetActive(value: false);
-		icon4.SetActive(value: true);
-		icon5.SetActive(value: false);
-		icon6.SetActive(value: false);
-		icon7.SetActive(value: false);
-		icon8.SetActive(value: false);
-		icon9.SetActive(value: false);
-		icon10.SetActive(value: false);
+		icon1.SetActive(false);
+		icon4.SetActive(true);
+		icon5.SetActive(false);
+		icon6.SetActive(false);
+		icon7.SetActive(false);
+		icon8.SetActive(false);
+		icon9.SetActive(false);
+		icon10.SetActive(false);
 		magonote_col.m_col();
 	}
 
 	public void mago_blue()
 	{
 		magonote_c = 2;
-		icon1.SetActive(value: false);
-		icon4.SetActive(value: false);
-		icon5.SetActive(value: true);
-		icon6.SetActive(value: false);
-		icon7.SetActive(value: false);
-		icon8.SetActive(value: false);
-		icon9.SetActive(value: false);
-		icon10.SetActive(value: false);
+		icon1.SetActive(false);
+		icon4.SetActive(false);
+		icon5.SetActive(true);
+		icon6.SetActive(false);
+		icon7.SetActive(false);
+		icon8.SetActive(false);
+		icon9.SetActive(false);
+		icon10.SetActive(false);
 		magonote_col.m_col();
 	}
 
 	public void mago_yel()
 	{
 		magonote_c = 3;
-		icon1.SetActive(value: false);
-		icon4.SetActive(value: false);
-		icon5.SetActive(value: false);
-		icon6.SetActive(value: true);
-		icon7.SetActive(value: false);
-		icon8.SetActive(value: false);
-		icon9.SetActive(value: false);
-		icon10.SetActive(value: false);
+		icon1.SetActive(false);
+		icon4.SetActive(false);
+		icon5.SetActive(false);
+		icon6.SetActive(true);
+		icon7.SetActive(false);
+		icon8.SetActive(false);
+		icon9.SetActive(false);
+		icon10.SetActive(false);
 		magonote_col.m_col();
 	}
 
 	public void mago_green()
 	{
 		magonote_c = 4;
-		icon1.SetActive(value: false);
-		icon4.SetActive(value: false);
-		icon5.SetActive(value: false);
-		icon6.SetActive(value: false);
-		icon7.SetActive(value: true);
-		icon8.SetActive(value: false);
-		icon9.SetActive(value: false);
-		icon10.SetActive(value: false);
+		icon1.SetActive(false);
+		icon4.SetActive(false);
+		icon5.SetActive(false);
+		icon6.SetActive(false);
+		icon7.SetActive(true);
+		icon8.SetActive(false);
+		icon9.SetActive(false);
+		icon10.SetActive(false);
 		magonote_col.m_col();
 	}
 
 	public void mago_orange()
 	{
 		magonote_c = 5;
-		icon1.SetActive(value: false);
-		icon4.SetActive(value: false);
-		icon5.SetActive(value: false);
-		icon6.SetActive(value: false);
-		icon7.SetActive(value: false);
-		icon8.SetActive(value: true);
-		icon9.SetActive(value: false);
-		icon10.SetActive(value: false);
+		icon1.SetActive(false);
+		icon4.SetActive(false);
+		icon5.SetActive(false);
+		icon6.SetActive(false);
+		icon7.SetActive(false);
+		icon8.SetActive(true);
+		icon9.SetActive(false);
+		icon10.SetActive(false);
 		magonote_col.m_col();
 	}
 
 	public void mago_parple()
 	{
 		magonote_c = 6;
-		icon1.SetActive(value: false);
-		icon4.SetActive(value: false);
-		icon5.SetActive(value: false);
-		icon6.SetActive(value: false);
-		icon7.SetActive(value: false);
-		icon8.SetActive(value: false);
-		icon9.SetActive(value: true);
-		icon10.SetActive(value: false);
+		icon1.SetActive(false);
+		icon4.SetActive(false);
+		icon5.SetActive(false);
+		icon6.SetActive(false);
+		icon7.SetActive(false);
+		icon8.SetActive(false);
+		icon9.SetActive(true);
+		icon10.SetActive(false);
 		magonote_col.m_col();
 	}
 
 	public void mago_white()
 	{
 		magonote_c = 0;
-		icon1.SetActive(value: true);
-		icon4.SetActive(value: false);
-		icon5.SetActive(value: false);
-		icon6.SetActive(value: false);
-		icon7.SetActive(value: false);
-		icon8.SetActive(value: false);
-		icon9.SetActive(value: false);
-		icon10.SetActive(value: false);
+		icon1.SetActive(true);
+		icon4.SetActive(false);
+		icon5.SetActive(false);
+		icon6.SetActive(false);
+		icon7.SetActive(false);
+		icon8.SetActive(false);
+		icon9.SetActive(false);
+		icon10.SetActive(false);
 		magonote_col.m_col();
 	}
 
 	public void mago_black()
 	{
 		magonote_c = 7;
-		icon1.SetActive(value: false);
-		icon4.SetActive(value: false);
-		icon5.SetActive(value: false);
-		icon6.SetActive(value: false);
-		icon7.SetActive(value: false);
-		icon8.SetActive(value: false);
-		icon9.SetActive(value: false);
-		icon10.SetActive(value: true);
+		icon1.SetActive(false);
+		icon4.SetActive(false);
+		icon5.SetActive(false);
+		icon6.SetActive(false);
+		icon7.SetActive(false);
+		icon8.SetActive(false);
+		icon9.SetActive(false);
+		icon10.SetActive(true);
 		magonote_col.m_col();
 	}
 
 	private void toji_get_ui()
 	{
-		g_icon1.SetActive(value: false);
-		g_icon2.SetActive(value: false);
-		g_icon3.SetActive(value: false);
-		g_icon10.SetActive(value: false);
-		g_icon11.SetActive(value: false);
-		g_icon12.SetActive(value: false);
-		g_icon13.SetActive(value: false);
-		g_icon14.SetActive(value: false);
-		g_icon15.SetActive(value: false);
-		g_icon16.SetActive(value: false);
-		g_icon17.SetActive(value: false);
-		g_icon18.SetActive(value: false);
-		g_icon19.SetActive(value: false);
-		g_icon20.SetActive(value: false);
-		g_icon21.SetActive(value: false);
-		g_icon22.SetActive(value: false);
-		g_icon23.SetActive(value: false);
-		g_icon24.SetActive(value: false);
-		g_icon25.SetActive(value: false);
-		g_icon26.SetActive(value: false);
+		g_icon1.SetActive(false);
+		g_icon2.SetActive(false);
+		g_icon3.SetActive(false);
+		g_icon10.SetActive(false);
+		g_icon11.SetActive(false);
+		g_icon12.SetActive(false);
+		g_icon13.SetActive(false);
+		g_icon14.SetActive(false);
+		g_icon15.SetActive(false);
+		g_icon16.SetActive(false);
+		g_icon17.SetActive(false);
+		g_icon18.SetActive(false);
+		g_icon19.SetActive(false);
+		g_icon20.SetActive(false);
+		g_icon21.SetActive(false);
+		g_icon22.SetActive(false);
+		g_icon23.SetActive(false);
+		g_icon24.SetActive(false);
+		g_icon25.SetActive(false);
+		g_icon26.SetActive(false);
 	}
 
 	public void item2_meirei1()
 	{
-		st2_n.SetActive(value: true);
+		st2_n.SetActive(true);
 		config.conf_lock = true;
-		sound_i = UnityEngine.Object.Instantiate(point_se);
+		sound_i = Instantiate(point_se);
 	}
 
 	public void item3_meirei1()
 	{
-		st3_n.SetActive(value: true);
+		st3_n.SetActive(true);
 		config.conf_lock = true;
 	}
 
 	public void item4_meirei1()
 	{
-		st4_n.SetActive(value: true);
+		st4_n.SetActive(true);
 		config.conf_lock = true;
 	}
 
 	public void item5_meirei1()
 	{
-		st5_n.SetActive(value: true);
+		st5_n.SetActive(true);
 		config.conf_lock = true;
 	}
 
@@ -938,20 +937,20 @@ public class item_m : MonoBehaviour
 		label_j.text = jp;
 		label_e.text = en;
 		config.conf_lock = true;
-		window.SetActive(value: true);
+		window.SetActive(true);
 		if ("ChineseSimplified" == Application.systemLanguage.ToString())
 		{
-			get_chi.SetActive(value: true);
+			get_chi.SetActive(true);
 			get_chi.GetComponent<TextMesh>().text = chi;
 		}
 		else if ("ChineseTraditional" == Application.systemLanguage.ToString())
 		{
-			get_chi2.SetActive(value: true);
+			get_chi2.SetActive(true);
 			get_chi2.GetComponent<TextMesh>().text = chi2;
 		}
 		else
 		{
-			get_jpen.SetActive(value: true);
+			get_jpen.SetActive(true);
 		}
 		cam_rock = true;
 		button_rock = true;
@@ -969,6 +968,6 @@ public class item_m : MonoBehaviour
 	{
 		cam_rock = true;
 		button_rock = true;
-		st10_n3.SetActive(value: true);
+		st10_n3.SetActive(true);
 	}
 }

@@ -1,6 +1,4 @@
-using System;
 using System.Collections;
-using System.Collections.Generic;
 using UnityEngine;
 
 public class jiji : MonoBehaviour
@@ -51,17 +49,17 @@ public class jiji : MonoBehaviour
 		st_maneger = GameObject.Find("st_maneger").GetComponent<st_maneger>();
 		item_m = GameObject.Find("item_m").GetComponent<item_m>();
 		anim = GetComponent<Animator>();
-		if (base.transform.name == "jiji01_green(Clone)" && st_maneger.st_lv == 5)
+		if (transform.name == "jiji01_green(Clone)" && st_maneger.st_lv == 5)
 		{
-			a4_i = UnityEngine.Object.Instantiate(a4);
+			a4_i = Instantiate(a4);
 			a4_i.transform.position = a4_pos.transform.position;
 			a4_i.transform.parent = a4_pos.transform;
 		}
-		else if (base.transform.name == "jiji01_bk(Clone)" && st_maneger.st_lv == 10)
+		else if (transform.name == "jiji01_bk(Clone)" && st_maneger.st_lv == 10)
 		{
 			// Range(0, 300) returns 0-299, so each third of the range picks one flag pattern and
 			// st10_tebata 1-3; the <= 300 bound is never reached.
-			ran_10jiji = UnityEngine.Random.Range(0, 300);
+			ran_10jiji = Random.Range(0, 300);
 			if (ran_10jiji >= 0 && ran_10jiji < 100)
 			{
 				anim.Play("waka_jiji_houkou1");
@@ -78,7 +76,7 @@ public class jiji : MonoBehaviour
 				item_m.st10_tebata = 3;
 			}
 			// A second independent roll sets st10_aizu 1-3 the same way.
-			ran_10jiji2 = UnityEngine.Random.Range(0, 300);
+			ran_10jiji2 = Random.Range(0, 300);
 			if (ran_10jiji2 >= 0 && ran_10jiji2 < 100)
 			{
 				item_m.st10_aizu = 1;
@@ -97,7 +95,7 @@ public class jiji : MonoBehaviour
 		{
 			return;
 		}
-		string name = base.transform.name;
+		string name = transform.name;
 		if (name == "jijidokan_red" || name == "jijidokan_blue" || name == "jijidokan_green")
 		{
 			anim.Play("waka_jiji_dokan_in");
@@ -112,20 +110,20 @@ public class jiji : MonoBehaviour
 	{
 		// 0-100 covers 101 values and the other two bands 100 and 99, so the first sound is
 		// slightly more likely.
-		ran_at = UnityEngine.Random.Range(0, 300);
+		ran_at = Random.Range(0, 300);
 		if (ran_at >= 0 && ran_at <= 100)
 		{
-			stse_i = UnityEngine.Object.Instantiate(atse1);
+			stse_i = Instantiate(atse1);
 		}
 		else if (ran_at > 100 && ran_at <= 200)
 		{
-			stse_i = UnityEngine.Object.Instantiate(atse2);
+			stse_i = Instantiate(atse2);
 		}
 		else if (ran_at > 200 && ran_at <= 300)
 		{
-			stse_i = UnityEngine.Object.Instantiate(atse3);
+			stse_i = Instantiate(atse3);
 		}
-		anim.SetBool("at01", value: true);
+		anim.SetBool("at01", true);
 		StartCoroutine(anim_f_fal("at01"));
 	}
 
@@ -136,7 +134,7 @@ public class jiji : MonoBehaviour
 	private IEnumerator anim_f_fal(string name_f)
 	{
 		yield return new WaitForSeconds(0.05f);
-		anim.SetBool(name_f, value: false);
+		anim.SetBool(name_f, false);
 	}
 
 	public void jiji_yarare()
@@ -144,38 +142,38 @@ public class jiji : MonoBehaviour
 		// The collider is disabled first so the enemy cannot be hit again during the 1.5 second
 		// death delay.
 		GetComponent<Collider>().enabled = false;
-		ran_at = UnityEngine.Random.Range(0, 300);
+		ran_at = Random.Range(0, 300);
 		if (ran_at >= 0 && ran_at <= 100)
 		{
-			stse_i = UnityEngine.Object.Instantiate(yarase1);
+			stse_i = Instantiate(yarase1);
 		}
 		else if (ran_at > 100 && ran_at <= 200)
 		{
-			stse_i = UnityEngine.Object.Instantiate(yarase2);
+			stse_i = Instantiate(yarase2);
 		}
 		else if (ran_at > 200 && ran_at <= 300)
 		{
-			stse_i = UnityEngine.Object.Instantiate(yarase3);
+			stse_i = Instantiate(yarase3);
 		}
-		anim.SetBool("yarare", value: true);
+		anim.SetBool("yarare", true);
 		StartCoroutine(anim_f_fal("yarare"));
 		Invoke("d_eff", 1.5f);
 		// IndexOf == 0 matches names that start with the prefix, so clone suffixes still match.
-		if (base.transform.name.IndexOf("jiji01_blue") == 0)
+		if (transform.name.IndexOf("jiji01_blue") == 0)
 		{
 			door2 door = GameObject.Find("door2(Clone)").GetComponent<door2>();
 			door.jiji_b = true;
 			door.check_c();
 			door.check_b();
 		}
-		else if (base.transform.name.IndexOf("jiji01_red") == 0)
+		else if (transform.name.IndexOf("jiji01_red") == 0)
 		{
 			door2 door2 = GameObject.Find("door2(Clone)").GetComponent<door2>();
 			door2.jiji_r = true;
 			door2.check_c();
 			door2.check_r();
 		}
-		else if (base.transform.name.IndexOf("jiji01_green") == 0)
+		else if (transform.name.IndexOf("jiji01_green") == 0)
 		{
 			// The green enemy drops the triangle part after the same 1.5 s delay as its removal;
 			// conf_lock is set right away.
@@ -196,10 +194,10 @@ public class jiji : MonoBehaviour
 	/// </summary>
 	private void d_eff()
 	{
-		dw_eff_i = UnityEngine.Object.Instantiate(dw_eff);
-		dw_eff_i.transform.position = base.transform.position;
+		dw_eff_i = Instantiate(dw_eff);
+		dw_eff_i.transform.position = transform.position;
 		chara_koudou chara_koudou = GameObject.Find("ba00").GetComponent<chara_koudou>();
 		chara_koudou.jiji_end = false;
-		UnityEngine.Object.Destroy(base.gameObject);
+		Destroy(gameObject);
 	}
 }

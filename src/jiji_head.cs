@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 
 public class jiji_head : MonoBehaviour
@@ -31,7 +30,7 @@ public class jiji_head : MonoBehaviour
 	/// </summary>
 	private void kamu()
 	{
-		soune_i = UnityEngine.Object.Instantiate(kami_se);
+		soune_i = Instantiate(kami_se);
 		anim.Play("jiji_toji");
 		Invoke("se_kidou", 0.5f);
 	}

@@ -19,8 +19,8 @@ public class kabe_kensa : MonoBehaviour
 	/// </summary>
 	public void kabe_on()
 	{
-		kabe_brake.SetActive(value: true);
-		kabe_hon.SetActive(value: false);
+		kabe_brake.SetActive(true);
+		kabe_hon.SetActive(false);
 	}
 
 	public void bakuha()

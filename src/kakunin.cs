@@ -26,7 +26,7 @@ public class kakunin : MonoBehaviour
 	/// </summary>
 	private void OnClick()
 	{
-		if (base.transform.name == "re_ok")
+		if (transform.name == "re_ok")
 		{
 			st_maneger.new_game = 0;
 			PlayerPrefs.SetInt("new_game", 0);
@@ -34,7 +34,7 @@ public class kakunin : MonoBehaviour
 			cont_m.con_off();
 			toji_meirei();
 		}
-		else if (base.transform.name == "re_no")
+		else if (transform.name == "re_no")
 		{
 			toji_meirei();
 		}
@@ -46,19 +46,19 @@ public class kakunin : MonoBehaviour
 	/// </summary>
 	private void toji_meirei()
 	{
-		anim.SetBool("toji", value: true);
+		anim.SetBool("toji", true);
 		Invoke("toji2", 0.2f);
 		Invoke("keshi", 0.7f);
 	}
 
 	private void keshi()
 	{
-		oya.SetActive(value: false);
+		oya.SetActive(false);
 	}
 
 	private void toji2()
 	{
 		st_maneger.ui_rock = false;
-		anim.SetBool("toji", value: false);
+		anim.SetBool("toji", false);
 	}
 }
