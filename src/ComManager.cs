@@ -7,7 +7,6 @@ public class ComManager : MonoBehaviour {
 	/// Static, so callers need no ComManager instance in the scene.
 	/// </summary>
 	public static SystemLanguage GetSystemLanguage(){
-		SystemLanguage lang = Application.systemLanguage;
-		return lang;
+		return Application.systemLanguage;
 	}
 }

@@ -90,7 +90,7 @@ public class pen_daial : MonoBehaviour {
 			int ranz = Random.Range (0,25);
 			item.GetComponent<Collider>().enabled = true;
 			item.GetComponent<Rigidbody> ().isKinematic = false;
-			item.GetComponent<Rigidbody> ().AddForce ((float)ranx, (float)rany, (float)ranz,ForceMode.VelocityChange);
+			item.GetComponent<Rigidbody> ().AddForce (ranx, rany, ranz,ForceMode.VelocityChange);
 			del_obj del_obj = item.GetComponent<del_obj> ();
 			del_obj.danbol_bakuha (item);
 		}
