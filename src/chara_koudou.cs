@@ -360,8 +360,8 @@ public class chara_koudou : MonoBehaviour {
 	/// Decides what a tap on item means for the current stage, sets tap_pos as the standing spot,
 	/// and sets flags that later pick the facing direction (jiji_b=180°, item_naname=240°,
 	/// pool_b=90°). The branches are checked in order, so a name matching an earlier prefix test on
-	/// the same stage wins. For example, "book_stand" on stage 8 never reaches the "book" branch
-	/// because of stage order, but on stage 4 it wins over nothing else. IndexOf(..)==0 is a prefix
+	/// the same stage wins. For example, "book_stand" on stage 8 takes the "book" branch, as the
+	/// "book_stand" branches are for stages 4 and 9 only. IndexOf(..)==0 is a prefix
 	/// test, so "takara(Clone)" matches "takara".
 	/// </summary>
 	void zahyuou(GameObject item, Vector3 tap_p)
@@ -2499,8 +2499,9 @@ public class chara_koudou : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Picks which jiji attacks by stage. Stages 3/5/6 use the tapped jiji itself. On any other
-	/// stage jiji keeps its last value, and this throws if it was never set.
+	/// Picks which jiji attacks by stage. Stage 4 uses jiji01(Clone), stages 3/5/6 the tapped jiji
+	/// itself, stages 9/10 jiji01_bk(Clone). On any other stage jiji keeps its last value, and this
+	/// throws if it was never set.
 	/// </summary>
 	void st3_jiji()
 	{
@@ -2818,8 +2819,8 @@ public class chara_koudou : MonoBehaviour {
 			if (st_maneger.st_lv == 10) {
 				
 			} else {
-				Animator dokan_c = other.gameObject.GetComponent<Animator> ();
-				dokan_c.Play ("yari_s");
+				Animator yari_c = other.gameObject.GetComponent<Animator> ();
+				yari_c.Play ("yari_s");
 			}
 			StartCoroutine(yari_hit(0.3f));
 		}

@@ -168,10 +168,10 @@ public class jiji : MonoBehaviour
 		}
 		else if (transform.name.IndexOf("jiji01_red") == 0)
 		{
-			door2 door2 = GameObject.Find("door2(Clone)").GetComponent<door2>();
-			door2.jiji_r = true;
-			door2.check_c();
-			door2.check_r();
+			door2 door = GameObject.Find("door2(Clone)").GetComponent<door2>();
+			door.jiji_r = true;
+			door.check_c();
+			door.check_r();
 		}
 		else if (transform.name.IndexOf("jiji01_green") == 0)
 		{
