@@ -1,11 +1,11 @@
 namespace AnimationOrTween
 {
 	// How will the tween activate itself?
+	/// <summary>
+	/// UI events that can start a tween; True and False variants fire on one state change only.
+	/// </summary>
 	public enum Trigger
 	{
-		/// <summary>
-		/// UI events that can start a tween; True and False variants fire on one state change only.
-		/// </summary>
 		OnClick = 0,
 		OnHover = 1,
 		OnPress = 2,

@@ -7,9 +7,6 @@ namespace ExpressionParser
 /// </summary>
 [Flags] public enum ExpressionType
 {
-	/// <summary>
-	/// Single bits so types can be combined with bitwise OR.
-	/// </summary>
 	ET_ARITHMETIC = 1 << 0,
 	ET_COMPARISON = 1 << 1,
 	ET_LOGICAL = 1 << 2

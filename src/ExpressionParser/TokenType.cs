@@ -5,9 +5,6 @@ namespace ExpressionParser
 	/// </summary>
 	public enum TokenType
 	{
-		/// <summary>
-		/// Every token is either an operator or an operand.
-		/// </summary>
 		TT_OPERATOR,
 		TT_OPERAND,
 	};
